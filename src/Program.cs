@@ -76,6 +76,7 @@ namespace Full_Text_Adventure_game
                     file.Close();
 
                     Game();//when done starts game 
+                    break;
                 } 
 
             }
@@ -289,6 +290,7 @@ namespace Full_Text_Adventure_game
                         Console.Clear();
                         Console.WriteLine("You jumped into the grass, they passed right by you");
                         Console.WriteLine("==================================================");
+                        Console.ReadLine();
 
                         break;
                     }
