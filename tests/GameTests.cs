@@ -93,6 +93,9 @@ namespace Full_Text_Adventure_game.Tests
         [Fact]
         public void RunningLosesAndDeletesTheSave()
         {
+            // Console.ReadKey reads a terminal on standard input, waits there and then ends the
+            // test host: the README's test command feeds it /dev/null instead.
+            Assert.True(Console.IsInputRedirected, "standard input must not be a terminal: dotnet test tests < /dev/null");
             File.WriteAllText(Save, "Cy" + NL);
 
             // ReadKey throws on redirected input and Game swallows it, so the process is not
