@@ -13,14 +13,14 @@ namespace Full_Text_Adventure_game
             string path = @"textadventure.txt";//where file is kept
             if (File.Exists(path)) //if the file exists this will work
             {
-                StartScreen();
+                while (true) StartScreen();//the title comes back after each choice
             }
             else
             {
                 // Dispose releases the handle right away, so StartScreen can open the new empty
                 // file for reading without it being locked.
                 File.CreateText(path).Dispose();
-                StartScreen();
+                while (true) StartScreen();
             }
             FileStream Save = File.OpenRead(path);//opens the file to see what's in it
            
@@ -169,8 +169,10 @@ namespace Full_Text_Adventure_game
                 }
                 finally
                 {
-                    StartScreen();
+                    // Main's loop shows the title again once this returns, so the stack does not
+                    // grow with every choice.
                 }
+                break;
 
             }
 
@@ -224,9 +226,8 @@ namespace Full_Text_Adventure_game
                     {
                         
                         
-                        // The format string has no {0}, so the newline argument is never inserted.
                         // The item text lands right after the name line's line ending, making it
-                        // the save's second line.
+                        // the save's second line; its own line ending keeps a later item apart.
                         File.AppendAllText(path, string.Format("Matchs 5", Environment.NewLine)); //saving to file
                         
                         

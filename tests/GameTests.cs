@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
 using Xunit;
@@ -29,20 +30,29 @@ namespace Full_Text_Adventure_game.Tests
         }
 
         // Hands out the typed lines, then throws: Main and its menus never return by themselves.
+        // It notes how deep the stack is at each read.
         class Typed : TextReader
         {
             readonly Queue<string> lines;
+            public readonly List<int> depths = new List<int>();
             public Typed(string[] lines) { this.lines = new Queue<string>(lines); }
-            public override string ReadLine() =>
-                lines.Count > 0 ? lines.Dequeue() : throw new EndOfStreamException("input used up");
+            public override string ReadLine()
+            {
+                depths.Add(new StackTrace().FrameCount);
+                return lines.Count > 0 ? lines.Dequeue() : throw new EndOfStreamException("input used up");
+            }
         }
+
+        static List<int> depths;
 
         static string Play(Type endsWith, params string[] input)
         {
             TextReader oldIn = Console.In;
             TextWriter oldOut = Console.Out;
             var screen = new StringWriter();
-            Console.SetIn(new Typed(input));
+            var typed = new Typed(input);
+            depths = typed.depths;
+            Console.SetIn(typed);
             Console.SetOut(screen);
             try
             {
@@ -75,6 +85,9 @@ namespace Full_Text_Adventure_game.Tests
             Assert.Contains("You jumped into the grass, they passed right by you", screen);
             // The first title, again after "x", back after the grass and Enter, and after "x".
             Assert.Equal(4, Count(screen, Title));
+            // The last title is read as deep in the stack as the first: the title comes back by
+            // a loop, not by StartScreen calling itself.
+            Assert.Equal(depths[0], depths[^1]);
         }
 
         [Fact]
@@ -99,8 +112,8 @@ namespace Full_Text_Adventure_game.Tests
             File.WriteAllText(Save, "Cy" + NL);
 
             // ReadKey throws on redirected input and Game swallows it, so the process is not
-            // ended; the title screen drawn after that finds no save file any more.
-            string screen = Play(typeof(FileNotFoundException), "2", "", "1", "2");
+            // ended; Game then waits for another escape choice until the input runs out.
+            string screen = Play(typeof(EndOfStreamException), "2", "", "1", "2");
 
             Assert.False(File.Exists(Save));
             Assert.Contains("Your dad ran you down, and cought you", screen);
