@@ -228,7 +228,7 @@ namespace Full_Text_Adventure_game
                         
                         // The item text lands right after the name line's line ending, making it
                         // the save's second line; its own line ending keeps a later item apart.
-                        File.AppendAllText(path, string.Format("Matchs 5", Environment.NewLine)); //saving to file
+                        File.AppendAllText(path, string.Format("Matchs 5{0}", Environment.NewLine)); //saving to file
                         
                         
                         break;//these all do the same thing but for diffrent things
@@ -236,7 +236,7 @@ namespace Full_Text_Adventure_game
                     }
                     else if (choice == "2")
                     {
-                        File.AppendAllText(path, string.Format("Waterfilter 200", Environment.NewLine)); //saving to file
+                        File.AppendAllText(path, string.Format("Waterfilter 200{0}", Environment.NewLine)); //saving to file
 
                         break;
 

@@ -77,7 +77,7 @@ namespace Full_Text_Adventure_game.Tests
         {
             string screen = Play(typeof(EndOfStreamException), "x", "1", "Ann", "2", "1", "", "9", "1", "9", "1", "", "x");
 
-            Assert.Equal("Ann" + NL + "Matchs 5", File.ReadAllText(Save));
+            Assert.Equal("Ann" + NL + "Matchs 5" + NL, File.ReadAllText(Save));
             Assert.Contains("Welcome Ann", screen);
             Assert.Equal(3, Count(screen, "1:Take 5 matchs"));
             Assert.Contains("your parents yell Ann  come back", screen);
@@ -97,7 +97,7 @@ namespace Full_Text_Adventure_game.Tests
 
             string screen = Play(typeof(EndOfStreamException), "2", "", "2", "1", "");
 
-            Assert.Equal("Bob" + NL + "Waterfilter 200", File.ReadAllText(Save));
+            Assert.Equal("Bob" + NL + "Waterfilter 200" + NL, File.ReadAllText(Save));
             Assert.Contains("Welcome Bob", screen);
             Assert.Contains("You jumped into the grass, they passed right by you", screen);
             Assert.Equal(2, Count(screen, Title));
