@@ -34,7 +34,6 @@ namespace Full_Text_Adventure_game.Tests
         class Typed : TextReader
         {
             readonly Queue<string> lines;
-            public readonly List<int> depths = new List<int>();
             public Typed(string[] lines) { this.lines = new Queue<string>(lines); }
             public override string ReadLine()
             {
@@ -50,9 +49,8 @@ namespace Full_Text_Adventure_game.Tests
             TextReader oldIn = Console.In;
             TextWriter oldOut = Console.Out;
             var screen = new StringWriter();
-            var typed = new Typed(input);
-            depths = typed.depths;
-            Console.SetIn(typed);
+            depths = new List<int>();
+            Console.SetIn(new Typed(input));
             Console.SetOut(screen);
             try
             {
