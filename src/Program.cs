@@ -189,12 +189,11 @@ namespace Full_Text_Adventure_game
 
             string path = @"textadventure.txt";
             StreamReader Save = new StreamReader(path);//will reads the data from the save file 
-            string Name = Save.ReadLine();//reads line
+            string PlayerName = Save.ReadLine();//reads line
             // On a saved game this second line holds the supply chosen earlier. It is null when
             // the save holds only a name.
             string Loaded = Save.ReadLine();
 
-            string PlayerName = Name;
 
 
 
